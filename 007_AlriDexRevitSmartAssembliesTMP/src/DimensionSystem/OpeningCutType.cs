@@ -1,0 +1,12 @@
+namespace AlriDex.Revit.SmartAssemblies.TMP.DimensionSystem;
+
+/// <summary>
+/// INVALID is 0, so it also stands for a value with no flags set.
+/// </summary>
+[Flags]
+public enum OpeningCutType
+{
+    INVALID,
+
+    Front, Horizontal, Vertical
+}
