@@ -1,20 +1,15 @@
 using System.Collections.Generic;
 using System.ComponentModel.Design;
 
-using Autodesk.Revit.ApplicationServices;
 using Autodesk.Revit.Attributes;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 
 using AlriDex.Revit.Extentions;
-using AlriDex.Revit.UnitUtilities;
 using AlriDex.ElementUtils;
 using AlriDex.Geometry;
-using AlriDex.Truss.Assembly;
 using AlriDex.Utilities;
-using AlriDex.Revit.SortAndCope;
 
-using AlriDex.DataAnalytics;
 using Ac.Mui;
 using AlriDex.Revit.SmartTags;
 using AlriDex.Common;

@@ -1,5 +1,4 @@
 using AlriDex.HelpWindow.ToolTipModlessWindow;
-using AlriDex.TreeListViewControl.TreeListViewCustom;
 using AlriDex.Wpf.Common;
 using AlriDex.Wpf.Controls;
 using AlriDex.Wpf.Extensions;

@@ -1,4 +1,3 @@
-using AlriDex.GlobalConstants;
 using Autodesk.Revit.DB;
 namespace AlriDex.Revit.Extentions.Forms
 {

@@ -1,18 +1,11 @@
 using AlriDex.CommonControls.UI.TreeConfiguration;
-using AlriDex.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
-using AlriDex.Revit.FramingExtensions4D.Classes.Joins.CustomFramingJoins.ViewModel;
-using AlriDex.Revit.FramingDimensioning.UI.Resources.TemplateResources;
 using AlriDex.Revit.FramingExtensions4D.Classes.Mark;
 using AlriDex.Revit.FramingExtensions4D.Forms.SmartAssemblies;
-using AlriDex.Revit.FramingExtensions4D.TrussRT.TrussMemberMark.View;
 using System;
 using System.Windows;
 using Ac.Revit.Framing4D.UI.ViewModels;
 using AlriDex.CommonControls.UI.DisplayModel;
-using AlriDex.CommonControls.UI.TreeConfiguration.TreeViewModel;
-using AlriDex.Revit.FramingExtensions4D.Classes.Container;
 using AlriDex.Revit.FramingExtensions4D.Classes.Utils;
-using AlriDex.Revit.FramingExtensions4D.Forms.UserControls;
 
 namespace AlriDex.Revit.FramingExtensions4D;
 using ConfigurationType = AlriDex.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType;

@@ -3,7 +3,6 @@ using AlriDex.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 using AlriDex.Revit.FramingExtensions4D.Forms.SmartAssemblies;
 using AlriDex.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
 using Autodesk.Revit.DB;
-using GongSolutions.Wpf.DragDrop.Utilities;
 using Prism.Events;
 using System.Text;
 using System.ComponentModel;

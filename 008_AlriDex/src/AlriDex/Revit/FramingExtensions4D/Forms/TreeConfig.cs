@@ -2,10 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 
 using AlriDex.CommonControls.UI.TreeConfiguration.Classes;
-using AlriDex.Common.Interfaces;
 using AlriDex.Wpf.Extensions.ObservableCollections;
 using AlriDex.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
-using AlriDex.ObservableCollections;
 using AlriDex.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
 using AlriDex.Utilities;
 

@@ -1,11 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
-using AlriDex.CollectionExtensions;
 using AlriDex.CommonControls.UI.DisplayModel;
-using AlriDex.CommonControls.UI.TreeConfiguration.TreeViewModel;
-using AlriDex.CommonControls.UI.TreeConfiguration.TreeViewModel.ItemViewModels.BaseClasses;
 using AlriDex.Revit.FramingExtensions4D.Annotations;
-using AlriDex.Revit.FramingExtensions4D.FramingEngine.Engines.MaterialsEngine;
 using AlriDex.Revit.FramingExtensions4D.FrameHost.HostObjAttributes;
 using AlriDex.Revit.FramingExtensions4D.Classes.Mark;
 

@@ -1,0 +1,5 @@
+namespace AlriDex.WorkshopDrawings.TextNote.Persistance;
+
+public class TextNoteExtendedInfo
+{
+}

@@ -1,0 +1,5 @@
+namespace AlriDex.WorkshopDrawings.TextNote.TextNotePossition;
+
+public enum PositionType
+{
+}

@@ -1,0 +1,6 @@
+namespace AlriDex.Wpf.Styles
+{
+    public class WpfStylesPreload
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AlriDex.Wpf.Controls
+{
+    public class Preload
+    {
+    }
+}

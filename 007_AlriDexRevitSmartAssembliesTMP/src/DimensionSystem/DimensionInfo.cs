@@ -1,0 +1,9 @@
+namespace AlriDex.Revit.SmartAssemblies.TMP.DimensionSystem;
+
+public class DimensionInfo
+{
+}
+
+public enum DimensioningType
+{
+}

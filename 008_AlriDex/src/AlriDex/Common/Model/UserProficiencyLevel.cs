@@ -1,0 +1,8 @@
+namespace AlriDex.Common.Model
+{
+    public enum UserProficiencyLevel
+    {
+        BeginnerUser,
+        AdvancedUser
+    }
+}

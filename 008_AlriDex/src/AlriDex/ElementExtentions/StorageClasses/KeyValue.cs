@@ -1,0 +1,6 @@
+namespace AlriDex.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AlriDex.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
+{
+    public class AdvancedExportSettingsVisibility
+    {
+    }
+}

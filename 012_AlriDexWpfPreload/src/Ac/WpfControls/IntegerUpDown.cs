@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace Ac.WpfControls
+{
+    /// <summary>
+    /// A box for whole numbers.
+    /// </summary>
+    public class IntegerUpDown : Control
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace AlriDex.HelpWindow.ToolTipModlessWindow
+{
+    public class HelpItem
+    {
+    }
+}

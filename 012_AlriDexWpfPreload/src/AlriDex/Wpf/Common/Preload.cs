@@ -1,0 +1,6 @@
+namespace AlriDex.Wpf.Common
+{
+    public class Preload
+    {
+    }
+}

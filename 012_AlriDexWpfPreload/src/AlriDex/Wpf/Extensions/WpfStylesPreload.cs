@@ -1,0 +1,6 @@
+namespace AlriDex.Wpf.Extensions
+{
+    public class WpfStylesPreload
+    {
+    }
+}

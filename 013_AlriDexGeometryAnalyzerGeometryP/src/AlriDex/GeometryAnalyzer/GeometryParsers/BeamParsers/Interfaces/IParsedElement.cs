@@ -1,0 +1,5 @@
+namespace AlriDex.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
+
+public interface IParsedElement
+{
+}

@@ -1,0 +1,5 @@
+namespace AlriDex.GeometryAnalyzer.Models;
+
+public class FaceInfo
+{
+}
