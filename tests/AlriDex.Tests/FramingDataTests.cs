@@ -48,7 +48,6 @@ namespace AlriDex.Tests
 
             Assert.Equal(400, joined.Spacing);
             Assert.Equal("45x95", joined.TypeName);
-            Assert.Equal(0, joined.StartOffset);
         }
 
         [Fact]

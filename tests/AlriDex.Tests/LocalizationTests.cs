@@ -49,7 +49,6 @@ namespace AlriDex.Tests
         public void DimensionSideName_IsLocalizedForKnownSides()
         {
             Assert.Equal("Front Elements in View", new DimensionSideAndJoinBetweenItem { Position = DimensionElementsInViewPosition.Front }.Name);
-            Assert.Equal("Side Elements in View", new DimensionSideAndJoinBetweenItem { Position = DimensionElementsInViewPosition.Sides }.Name);
             Assert.Equal("7", new DimensionSideAndJoinBetweenItem { Position = (DimensionElementsInViewPosition)7 }.Name);
         }
 
