@@ -5,6 +5,7 @@ using AlriDex.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Openin
 using AlriDex.Revit.FramingExtensions4D.Classes.DataClasses.Opening.OpeningModel.Configurations;
 using AlriDex.Revit.FramingExtensions4D.Classes.WorkShop;
 using AlriDex.Revit.SmartAssemblies.TMP;
+using AlriDex.Revit.SmartAssemblies.TMP.DimensionSystem;
 using Autodesk.Revit.DB.Structure;
 using Xunit;
 
@@ -23,6 +24,13 @@ namespace AlriDex.Tests
         public void GetViewPosition_MapsEachViewKindToItsGroup(RevitAssemblyViewType viewType, ViewTypeAbstarct expected)
         {
             Assert.Equal(expected, ViewTypeAbstarctUtilities.GetViewPosition(viewType));
+        }
+
+        [Fact]
+        public void CutKindFlags_AreSeparateBits()
+        {
+            Assert.False((OpeningCutType.Front | OpeningCutType.Horizontal).HasFlag(OpeningCutType.Vertical));
+            Assert.False((TypeOfCut.Opening | TypeOfCut.Hole).HasFlag(TypeOfCut.Cut));
         }
 
         [Fact]

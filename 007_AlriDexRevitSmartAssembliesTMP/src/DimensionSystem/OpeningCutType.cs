@@ -8,5 +8,5 @@ public enum OpeningCutType
 {
     INVALID,
 
-    Front, Horizontal, Vertical
+    Front = 1, Horizontal = 2, Vertical = 4
 }

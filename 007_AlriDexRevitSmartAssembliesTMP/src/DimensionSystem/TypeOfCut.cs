@@ -8,7 +8,7 @@ public enum TypeOfCut
     /// </summary>
     INVALID,
 
-    Opening,
-    Hole,
-    Cut,
+    Opening = 1,
+    Hole = 2,
+    Cut = 4,
 }
