@@ -135,6 +135,7 @@ namespace AlriDex.Tests
         {
             Assert.Equal("LogWindowFraming_King_Studs", TreeNodesInfoVM.GetSidingInfo(FrameHostType.WallFrame).GetPreviewImage("WindowFraming", StudType.KingStud));
             Assert.Equal("FloorDoorFraming_Header", new TreeNodesInfoVM(FrameHostType.FloorFrame).GetPreviewImage("DoorFraming", StudType.HeaderStud));
+            Assert.Equal("FloorOpeningFrame", new TreeNodesInfoVM(FrameHostType.FloorFrame).GetPreviewImage("WindowFraming", StudType.VerticalStud));
             Assert.Equal("VerticalSidingOpeningFrame", TreeNodesInfoVM.GetVerticalSidingInfo(FrameHostType.WallFrame).GetPreviewImage("Ridge", StudType.INVALID));
             var log = TreeNodesInfoVM.GetLogInfo(FrameHostType.WallFrame);
             Assert.Equal("LogWallFraming_Bottom_Plate_Cut", log.GetPreviewImage("DoorFraming", StudType.VerticalStud));
