@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Media.Imaging;
 using System.Xml.Serialization;
@@ -42,16 +43,28 @@ namespace Ac.Revit.Framing4D.UI.ViewModels;
             this.FrameHostType = frameHostType;
 
             // The preview is requested at 256 by 256 and scaled to 32 by 32 for the WPF image.
-            var bitmap = frameHostType.GetPreviewImage(new System.Drawing.Size(256, 256));
+            // The bitmap and its GDI handle are released once the WPF copy is made.
+            using var bitmap = frameHostType.GetPreviewImage(new System.Drawing.Size(256, 256));
 
             // A type without a preview leaves PreviewImage null.
             if (bitmap != null)
             {
-                PreviewImage = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
-                    bitmap.GetHbitmap(),
-                    IntPtr.Zero,
-                    Int32Rect.Empty,
-                    BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                IntPtr hBitmap = bitmap.GetHbitmap();
+                try
+                {
+                    PreviewImage = System.Windows.Interop.Imaging.CreateBitmapSourceFromHBitmap(
+                        hBitmap,
+                        IntPtr.Zero,
+                        Int32Rect.Empty,
+                        BitmapSizeOptions.FromWidthAndHeight(32, 32));
+                }
+                finally
+                {
+                    DeleteObject(hBitmap);
+                }
             }
         }
+
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
     }
