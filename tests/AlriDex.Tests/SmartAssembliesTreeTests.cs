@@ -68,13 +68,13 @@ namespace AlriDex.Tests
             Assert.Equal(Tabs + "JointDimensionsJ.png", Tab("MESlitOnEquality").TabInnerImage);
 
             PriorityItemOnOff<DimensionableItemType> Priority(DimensionableItemType type) =>
-                _settings.DimesnionPrioritys.Priority.Single(item => item.Item == type);
+                _settings.DimensionPriorities.Priority.Single(item => item.Item == type);
             Priority(DimensionableItemType.Rebar).IsSelected = true;
             Assert.Equal(TabSide + "DimensionPrioritySideRB.png", Tab("DimensioningPriority").TabOutterImage);
             Priority(DimensionableItemType.Openings).IsSelected = true;
             Assert.Equal(TabSide + "DimensionPrioritySideOO.png", Tab("DimensioningPriority").TabOutterImage);
 
-            var notes = _settings.DimesnionPrioritys.NotePositioningSettings;
+            var notes = _settings.DimensionPriorities.NotePositioningSettings;
             notes.NoteUnderlineTop = true;
             notes.NoteUnderlineLeft = true;
             notes.JoinDimensionCorners = true;
@@ -88,16 +88,16 @@ namespace AlriDex.Tests
         {
             var visibility = _settings.VisibilityMainElement;
             visibility.Side = false;
-            Assert.False(visibility.IsMainGeomentryFrontReadOnly);
+            Assert.False(visibility.IsMainGeometryFrontReadOnly);
             visibility.Front = false;
             Assert.False(visibility.Front);
 
             visibility.Back = true;
             Assert.True(visibility.Front);
-            Assert.True(visibility.IsMainGeomentryFrontReadOnly);
+            Assert.True(visibility.IsMainGeometryFrontReadOnly);
 
             visibility.Back = false;
-            Assert.False(visibility.IsMainGeomentryFrontReadOnly);
+            Assert.False(visibility.IsMainGeometryFrontReadOnly);
             Assert.True(visibility.Front);
         }
     }

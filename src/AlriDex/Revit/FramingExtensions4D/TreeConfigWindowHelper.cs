@@ -27,12 +27,12 @@ public static class TreeConfigWindowHelper
         headerTemplatesDictionary.Source = new Uri("pack://application:,,,/AlriDex.Revit.FramingExtensions4D;component\\Forms\\Dictionaries\\HeaderTemplates.xaml",
             UriKind.RelativeOrAbsolute);
 
-        ResourceDictionary tabDict2 = new ResourceDictionary();
-        tabDict2.Source = new Uri("pack://application:,,,/AlriDex.Revit.FramingExtensions4D;component\\Forms\\SmartAssemblies\\Templates.xaml",
+        ResourceDictionary smartAssembliesTemplates = new ResourceDictionary();
+        smartAssembliesTemplates.Source = new Uri("pack://application:,,,/AlriDex.Revit.FramingExtensions4D;component\\Forms\\SmartAssemblies\\Templates.xaml",
             UriKind.RelativeOrAbsolute);
 
-        ResourceDictionary tabDict1 = new ResourceDictionary();
-        tabDict1.Source = new Uri("pack://application:,,,/AlriDex.Revit.FramingExtensions4D;component\\Forms\\SmartAssemblies\\ConfigTemplates.xaml",
+        ResourceDictionary smartAssembliesConfigTemplates = new ResourceDictionary();
+        smartAssembliesConfigTemplates.Source = new Uri("pack://application:,,,/AlriDex.Revit.FramingExtensions4D;component\\Forms\\SmartAssemblies\\ConfigTemplates.xaml",
             UriKind.RelativeOrAbsolute);
 
         ResourceDictionary partClassesTemplateDict = new ResourceDictionary();
@@ -70,8 +70,8 @@ public static class TreeConfigWindowHelper
         // For a key defined in more than one merged dictionary, WPF uses the one added last, so
         // this order decides which template wins.
         window.Resources.MergedDictionaries.Add(headerTemplatesDictionary);
-        window.Resources.MergedDictionaries.Add(tabDict2);
-        window.Resources.MergedDictionaries.Add(tabDict1);
+        window.Resources.MergedDictionaries.Add(smartAssembliesTemplates);
+        window.Resources.MergedDictionaries.Add(smartAssembliesConfigTemplates);
         window.Resources.MergedDictionaries.Add(partClassesTemplateDict);
         window.Resources.MergedDictionaries.Add(CustomJoinTabDict);
         window.Resources.MergedDictionaries.Add(hipValleyHeaderTemplate);

@@ -71,21 +71,18 @@ public class VisibilityVM : INotifyPropertyChanged
 
 
 
-        /// <summary>
-        /// Despite the field name, a true value means the front option is locked on.
-        /// </summary>
-        private bool _isMainGeomentryFrontEnabled = true;
+        private bool _isMainGeometryFrontReadOnly = true;
 
         [XmlIgnore]
-        public bool IsMainGeomentryFrontReadOnly
+        public bool IsMainGeometryFrontReadOnly
         {
-            get => _isMainGeomentryFrontEnabled;
+            get => _isMainGeometryFrontReadOnly;
             set
             {
 
-                _isMainGeomentryFrontEnabled = value;
+                _isMainGeometryFrontReadOnly = value;
 
-                OnPropertyChanged(nameof(IsMainGeomentryFrontReadOnly));
+                OnPropertyChanged(nameof(IsMainGeometryFrontReadOnly));
             }
         }
 
@@ -93,22 +90,22 @@ public class VisibilityVM : INotifyPropertyChanged
         /// When Side or Back is selected, Front is forced on and locked; with neither selected,
         /// Front is unlocked but keeps its value.
         /// </summary>
-        public void SettingsChangeed(object sender, PropertyChangedEventArgs e)
+        public void SettingsChanged(object sender, PropertyChangedEventArgs e)
         {
             try
             {
                 if (!Side && !Back)
                 {
-                    if (IsMainGeomentryFrontReadOnly)
+                    if (IsMainGeometryFrontReadOnly)
                     {
-                        IsMainGeomentryFrontReadOnly = false;
+                        IsMainGeometryFrontReadOnly = false;
                     }
                 }
                 else
                 {
-                    if (!IsMainGeomentryFrontReadOnly)
+                    if (!IsMainGeometryFrontReadOnly)
                     {
-                        IsMainGeomentryFrontReadOnly = true;
+                        IsMainGeometryFrontReadOnly = true;
                     }
 
                     if (!Front)

@@ -31,19 +31,19 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 
 		/// <summary>
 		/// The event aggregator is handed to the settings before any handler is attached. The
-		/// handlers below send every settings source to SettingsChangeed, so any edit redraws all
+		/// handlers below send every settings source to SettingsChanged, so any edit redraws all
 		/// tab images.
 		/// </summary>
 		public SmartAssembliesTreeWindowVM(SmartAssembliesSettingsVM sas, IEventAggregator eventAggregator=null):base(sas)
 		{
 			sas._eventAggregator=eventAggregator;
 			_sas=sas;
-			_sas.PropertyChanged+=SettingsChangeed;
+			_sas.PropertyChanged+=SettingsChanged;
 			// Any exception while subscribing to the priority items is swallowed, so the remaining
 			// subscriptions and the tree build still run.
 			try
 			{
-				_sas.MainElementPriorities.Priorities.ItemPropertyChanged+=SettingsChangeed;
+				_sas.MainElementPriorities.Priorities.ItemPropertyChanged+=SettingsChanged;
 			}
 			catch
 			{
@@ -51,16 +51,16 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 			}
 			// Visibility changes go to the visibility settings' own handler, not to this tree's
 			// refresh.
-			_sas.VisibilityMainElement.PropertyChanged+=_sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+			_sas.VisibilityMainElement.PropertyChanged+=_sas.VisibilityMainElement.SettingsChanged;
+            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChanged;
 
-            _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;
+            _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChanged;
 			// Only the priority items present at this point are subscribed. Items added later do
 			// not trigger a refresh.
-			_sas.DimesnionPrioritys.Priority.ForEach(x => x.PropertyChanged+=SettingsChangeed);
-			_sas.DimesnionPrioritys.NotePositioningSettings.PropertyChanged+=SettingsChangeed;
+			_sas.DimensionPriorities.Priority.ForEach(x => x.PropertyChanged+=SettingsChanged);
+			_sas.DimensionPriorities.NotePositioningSettings.PropertyChanged+=SettingsChanged;
 
-			TestInit();
+			BuildTree();
 
 		
 			
@@ -69,25 +69,25 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 		/// Creates the nodes and adds them in this order: main element geometry with six tabs,
 		/// smart dimensions, dimensioning priority, then note positioning.
 		/// </summary>
-		void TestInit()
+		void BuildTree()
 		{
 
-			CommonDimensioningInViewTabProvider centralLineViewTab = new CommonDimensioningInViewTabProvider();
-			DimensioningRulesTabProvider allDimesnionsTab = new DimensioningRulesTabProvider();
-			NonStandartCutsTabProvider crossbarConnectionTab = new NonStandartCutsTabProvider();
-			StandartCutsTabProvider cutingTab = new StandartCutsTabProvider();
-			OpeningsTabProvider addOpeningsTab = new OpeningsTabProvider();
-			MeSlitOnEqualityTabProvider disableHorizontalInsertImageOutTab = new MeSlitOnEqualityTabProvider();
+			CommonDimensioningInViewTabProvider commonDimensioningTab = new CommonDimensioningInViewTabProvider();
+			DimensioningRulesTabProvider dimensioningRulesTab = new DimensioningRulesTabProvider();
+			NonStandartCutsTabProvider nonStandardCutsTab = new NonStandartCutsTabProvider();
+			StandartCutsTabProvider standardCutsTab = new StandartCutsTabProvider();
+			OpeningsTabProvider openingsTab = new OpeningsTabProvider();
+			MeSlitOnEqualityTabProvider splitOnEqualityTab = new MeSlitOnEqualityTabProvider();
 
 	
 
-            TreeViewNodeProvider mainElementNode=new TreeViewNodeProvider("Main Element Geometry",new ObservableCollectionEx<ITreeViewTabProvider>() { centralLineViewTab, allDimesnionsTab, crossbarConnectionTab, cutingTab,addOpeningsTab,disableHorizontalInsertImageOutTab }, "MainElementGeometry") 
+            TreeViewNodeProvider mainElementNode=new TreeViewNodeProvider("Main Element Geometry",new ObservableCollectionEx<ITreeViewTabProvider>() { commonDimensioningTab, dimensioningRulesTab, nonStandardCutsTab, standardCutsTab,openingsTab,splitOnEqualityTab }, "MainElementGeometry") 
 
 
 				{ ImageResourceName = "pack://application:,,,/AlriDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png" };
 
-			SmartDimensioningTabProvider horizontalwallDimensioning = new SmartDimensioningTabProvider();
-			TreeViewNodeProvider smartDimensionsNode = new TreeViewNodeProvider("Smart Dimensions", new ObservableCollectionEx<ITreeViewTabProvider>() { horizontalwallDimensioning }, "SmartDimensions") { ImageResourceName = "pack://application:,,,/AlriDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png" };
+			SmartDimensioningTabProvider smartDimensioningTab = new SmartDimensioningTabProvider();
+			TreeViewNodeProvider smartDimensionsNode = new TreeViewNodeProvider("Smart Dimensions", new ObservableCollectionEx<ITreeViewTabProvider>() { smartDimensioningTab }, "SmartDimensions") { ImageResourceName = "pack://application:,,,/AlriDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png" };
 
 			this.TreeNodes.Add(mainElementNode);
 			this.TreeNodes.Add(smartDimensionsNode);
@@ -100,13 +100,13 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 			this.TreeNodes.Add(dimensioningPriorityNode);
 
 			NotePositioningTabProvider notePositioningTab = new NotePositioningTabProvider();
-			TreeViewNodeProvider notePositioningPriorityNode = new TreeViewNodeProvider("Note Positioning", new ObservableCollectionEx<ITreeViewTabProvider>() { notePositioningTab }, "DimPriority") { ImageResourceName = "pack://application:,,,/AlriDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png" };
+			TreeViewNodeProvider notePositioningNode = new TreeViewNodeProvider("Note Positioning", new ObservableCollectionEx<ITreeViewTabProvider>() { notePositioningTab }, "DimPriority") { ImageResourceName = "pack://application:,,,/AlriDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png" };
 
-			this.TreeNodes.Add(notePositioningPriorityNode);
+			this.TreeNodes.Add(notePositioningNode);
 
 			// Runs once after all nodes exist, so every tab shows the image for the initial
 			// settings rather than its constructor default.
-			SettingsChangeed(null, null);
+			SettingsChanged(null, null);
 		}
 
 
@@ -115,21 +115,21 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 		/// reflection. Any provider with a public RefreshTabImages method is called with the
 		/// current SAS. Providers without one are skipped because the lookup returns null.
 		/// </summary>
-		public void SettingsChangeed(object sender,PropertyChangedEventArgs e)
+		public void SettingsChanged(object sender,PropertyChangedEventArgs e)
 		{
 			try
 			{
-				foreach(TreeViewNodeProvider msc in TreeNodes)
+				foreach(TreeViewNodeProvider node in TreeNodes)
 				{
 					
-					foreach(ITreeViewTabProvider folde in msc.TabsProvider)
+					foreach(ITreeViewTabProvider tab in node.TabsProvider)
 					{
 						// The per-tab try keeps one tab's failure from stopping the refresh of the
 						// rest.
 						try
 						{
 						
-							folde.GetType().GetMethod("RefreshTabImages")?.Invoke(folde,new object[] { SAS});
+							tab.GetType().GetMethod("RefreshTabImages")?.Invoke(tab,new object[] { SAS});
 						}
 						catch
 						{
@@ -166,51 +166,47 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 				// The side image name is this prefix plus a two-letter code for the selected
 				// priority item. With nothing selected, or a type not listed, the plain prefix is
 				// used. Example: Openings gives DimensionPrioritySideOO.png.
-				string SettingIndent = "DimensionPrioritySide"; 
+				string imageName = "DimensionPrioritySide"; 
 				try
 				{
 					// Find returns the first match, so only the earliest selected item counts when
 					// several are selected.
-					PriorityItemOnOff<DimensionableItemType>s = 
-
-
-				
-
-					settings.DimesnionPrioritys.Priority.Find(x => x.IsSelected);
-                    if (s != null)
+					PriorityItemOnOff<DimensionableItemType> selectedItem =
+					settings.DimensionPriorities.Priority.Find(x => x.IsSelected);
+                    if (selectedItem != null)
 					{
 
-					switch (s.Item)
+					switch (selectedItem.Item)
 					{
 						case DimensionableItemType.HostedElements:
-							SettingIndent += "HE";
+							imageName += "HE";
 							break;
 						case DimensionableItemType.Openings:
-							SettingIndent += "OO";
+							imageName += "OO";
 							break;
 						case DimensionableItemType.ClosedLoopHoles:
-							SettingIndent += "HH";
+							imageName += "HH";
 							break;
 						case DimensionableItemType.TotalDimenison:
-							SettingIndent += "TD";
+							imageName += "TD";
 							break;
 						case DimensionableItemType.CutOpeningByDepth:
-							SettingIndent += "SC";
+							imageName += "SC";
 							break;
 						case DimensionableItemType.CutOpeningNonStandart:
-							SettingIndent += "NC";
+							imageName += "NC";
 							break;
 							case DimensionableItemType.HostedMasses:
-										SettingIndent += "WS";
+										imageName += "WS";
 										break;
 										case DimensionableItemType.HostedSteelElements:
-													SettingIndent += "HE";
+													imageName += "HE";
 													break;
 								case DimensionableItemType.CutHole:
-															SettingIndent += "PC";
+															imageName += "PC";
 															break;
 								case DimensionableItemType.Rebar:
-										SettingIndent += "RB";
+										imageName += "RB";
 										break;
 								default:
 										break;
@@ -226,7 +222,7 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 
 				// This path is a pack URI into the assembly, while the inner images set in the
 				// refresh methods are relative paths.
-				TabOutterImage = "pack://application:,,,/AlriDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\"+ SettingIndent + ".png"; 
+				TabOutterImage = "pack://application:,,,/AlriDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\TabSide\\"+ imageName + ".png"; 
 			}
 			catch
 			{
@@ -254,24 +250,24 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 				// Underline sides are added only when PutNoteUnderlines is on, always in T, B, L,
 				// R order, then C for joined corners. Example: top and left with joined corners
 				// gives NotePositioningTLC.png.
-				string SettingIndent = "NotePositioning";
-				if (settings.DimesnionPrioritys.NotePositioningSettings.PutNoteUnderlines)
+				string imageName = "NotePositioning";
+				if (settings.DimensionPriorities.NotePositioningSettings.PutNoteUnderlines)
                 {
-					if(settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineTop) { SettingIndent += "T"; }
-					if(settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineBottom) { SettingIndent += "B"; }
-                    if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineLeft) { SettingIndent += "L"; }
-                    if (settings.DimesnionPrioritys.NotePositioningSettings.NoteUnderlineRight) { SettingIndent += "R"; }
+					if(settings.DimensionPriorities.NotePositioningSettings.NoteUnderlineTop) { imageName += "T"; }
+					if(settings.DimensionPriorities.NotePositioningSettings.NoteUnderlineBottom) { imageName += "B"; }
+                    if (settings.DimensionPriorities.NotePositioningSettings.NoteUnderlineLeft) { imageName += "L"; }
+                    if (settings.DimensionPriorities.NotePositioningSettings.NoteUnderlineRight) { imageName += "R"; }
                 }
-				if (settings.DimesnionPrioritys.NotePositioningSettings.JoinDimensionCorners)
+				if (settings.DimensionPriorities.NotePositioningSettings.JoinDimensionCorners)
 				{
-					SettingIndent += "C";
+					imageName += "C";
 				}
 			
-                SettingIndent += ".png";
+                imageName += ".png";
 
 
 
-                TabInnerImage = @"..\Resources\Images\SM\Tabs\" + SettingIndent;
+                TabInnerImage = @"..\Resources\Images\SM\Tabs\" + imageName;
 
 			}
 			catch
@@ -307,19 +303,19 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 			{
 				// One letter is added for each true result of Front(), Side() and Back(), always
 				// in that order. Example: Front and Back gives CommonDimensioningFB.png.
-				string SettingInd = "CommonDimensioning";
+				string imageName = "CommonDimensioning";
                 if (settings.MainElementPriorities.Front())
-					SettingInd += "F";
+					imageName += "F";
                 if (settings.MainElementPriorities.Side())
-                    SettingInd += "S";
+                    imageName += "S";
                 if (settings.MainElementPriorities.Back())
-                    SettingInd += "B";
+                    imageName += "B";
 
-                SettingInd += ".png";
+                imageName += ".png";
 
 
 
-                TabInnerImage = @"..\Resources\Images\SM\Tabs\" + SettingInd;
+                TabInnerImage = @"..\Resources\Images\SM\Tabs\" + imageName;
 
 			}
 			catch
@@ -346,17 +342,17 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 			{
 				// Only TopView and NoRule add a suffix. Any other rule leaves
 				// DimensioningRules.png.
-				string si = "DimensioningRules";
+				string imageName = "DimensioningRules";
                 if (settings.PositioningRule == DimensionPositioningRules.TopView)
-					si += "TL";
+					imageName += "TL";
                 if (settings.PositioningRule == DimensionPositioningRules.NoRule)
-                    si += "NS";
+                    imageName += "NS";
 
-                si += ".png";
+                imageName += ".png";
 
 
 
-                TabInnerImage = @"..\Resources\Images\SM\Tabs\" + si;
+                TabInnerImage = @"..\Resources\Images\SM\Tabs\" + imageName;
 
 			}
 			catch
@@ -383,19 +379,19 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 			{
 				// The suffix order is the rule code, then J. Example: TopView with joining gives
 				// NonStandartCutsTLJ.png.
-				string si = "NonStandartCuts";
+				string imageName = "NonStandartCuts";
 				if (settings.PositioningRule == DimensionPositioningRules.TopView)
-					si += "TL";
+					imageName += "TL";
 				else if (settings.PositioningRule == DimensionPositioningRules.NoRule)
-					si += "NS";
+					imageName += "NS";
 				if (settings.JoinNonStandartCuts == true)
-					si += "J";
+					imageName += "J";
 
-				si += ".png";
+				imageName += ".png";
 
 
 
-				TabInnerImage = @"..\Resources\Images\SM\Tabs\" + si;
+				TabInnerImage = @"..\Resources\Images\SM\Tabs\" + imageName;
 
 			}
 			catch
@@ -420,25 +416,25 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 
 			try
 			{
-				string si = "StandartCuts";
+				string imageName = "StandartCuts";
 
 				if (settings.PositioningRule == DimensionPositioningRules.TopView)
-					si += "TL";
+					imageName += "TL";
 				else if (settings.PositioningRule == DimensionPositioningRules.NoRule)
-					si += "NS";
+					imageName += "NS";
 
 				// JALL takes precedence, so J is not added when both joins are set. Example:
 				// NoRule with both joins gives StandartCutsNSJALL.png.
 				if (settings.JoinStandartAndNonStandartCuts == true)
-					si += "JALL";
+					imageName += "JALL";
 				else if(settings.JoinStandartCuts == true)
-					si += "J";
+					imageName += "J";
 
-				si += ".png";
+				imageName += ".png";
 
 
 
-				TabInnerImage = @"..\Resources\Images\SM\Tabs\" + si;
+				TabInnerImage = @"..\Resources\Images\SM\Tabs\" + imageName;
 
 			}
 			catch
@@ -464,31 +460,31 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 
 			try
 			{
-				string si = "Openings";
+				string imageName = "Openings";
 
 				if (settings.PositioningRule == DimensionPositioningRules.TopView)
-					si += "TL";
+					imageName += "TL";
 				else if (settings.PositioningRule == DimensionPositioningRules.NoRule)
-					si += "NS";
+					imageName += "NS";
 
 
 
 				if (settings.JoinOpeningsInOneLine == true)
-					si += "J";
+					imageName += "J";
 
 
 				// The comparison is strict, so a value of exactly 4 still gives DC. Example:
 				// TopView, joined, value 5 gives OpeningsTLJDO.png.
-				if (settings.CutIsOpeningIfBiggerThen > 4) si += "DO";
-				else si += "DC";
+				if (settings.CutIsOpeningIfBiggerThen > 4) imageName += "DO";
+				else imageName += "DC";
 
 
 
-                si += ".png";
+                imageName += ".png";
 
 
 
-				TabInnerImage = @"..\Resources\Images\SM\Tabs\" + si;
+				TabInnerImage = @"..\Resources\Images\SM\Tabs\" + imageName;
 
 			}
 			catch
@@ -513,18 +509,18 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
 
 			try
 			{
-				string si = "JointDimensions";
+				string imageName = "JointDimensions";
 
 				// J is added only when splitting on equality is on, giving JointDimensionsJ.png.
 				if (settings.MainElementSplitOnEquality.SplitDimensionsOnEquality == true)
-					si += "J";
+					imageName += "J";
 				
 
-				si += ".png";
+				imageName += ".png";
 
 
 
-				TabInnerImage = @"..\Resources\Images\SM\Tabs\" + si;
+				TabInnerImage = @"..\Resources\Images\SM\Tabs\" + imageName;
 
 			}
 			catch

@@ -1237,15 +1237,15 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
                                         // their sub-rules are still visited below.
                                         if (rule.TAG != "CustomHeaderSill" && rule.TAG != "JoinedOpeningBottomTrimmer" && rule.TAG != "JoinedTrimmerCustomType")
                                         {
-                                            string oldName = GetTabName(Ct, rule.TAG, rule.GroupName, rule.StudsType, mt);
+                                            string tabName = GetTabName(Ct, rule.TAG, rule.GroupName, rule.StudsType, mt);
                                             switch (rule)
                                             {
                                                 // Repeated nogging rules get a Roman numeral suffix
                                                 // from their index. The first index adds nothing, so
                                                 // only the later copies are numbered.
-                                                case NoggingInfoVM n: rule.DisplayName = oldName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(n.Index); break;
-                                                case NoggingBlockVm n: rule.DisplayName = oldName + n.GetIndexString(); break;
-                                                default: rule.DisplayName = oldName; break;
+                                                case NoggingInfoVM n: rule.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(n.Index); break;
+                                                case NoggingBlockVm n: rule.DisplayName = tabName + n.GetIndexString(); break;
+                                                default: rule.DisplayName = tabName; break;
                                             }
                                         }
 
@@ -1266,12 +1266,12 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
                                                             // Only the top level exempts them.
                                                             if (r != null && r.TAG != "CustomHeaderSill" && r.TAG != "CustomDisplayName")
                                                             {
-                                                                string oldName = GetTabName(Ct, r.TAG, r.GroupName, r.StudsType, mt);
+                                                                string tabName = GetTabName(Ct, r.TAG, r.GroupName, r.StudsType, mt);
                                                                 switch (r)
                                                                 {
-                                                                    case NoggingInfoVM n: r.DisplayName = oldName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(n.Index); break;
-                                                                    case NoggingBlockVm n: r.DisplayName = oldName + n.GetIndexString(); break;
-                                                                    default: r.DisplayName = oldName; break;
+                                                                    case NoggingInfoVM n: r.DisplayName = tabName + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(n.Index); break;
+                                                                    case NoggingBlockVm n: r.DisplayName = tabName + n.GetIndexString(); break;
+                                                                    default: r.DisplayName = tabName; break;
                                                                 }
                                                             }
                                                         }

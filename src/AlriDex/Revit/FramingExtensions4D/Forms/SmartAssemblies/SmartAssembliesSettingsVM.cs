@@ -29,7 +29,7 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms.SmartAssemblies
         public VisibilityVM VisibilityMainElement { get; } = new VisibilityVM();
         public SplitDimensionsOnEqualityVM MainElementSplitOnEquality { get; } = new SplitDimensionsOnEqualityVM();
         public MainElementPrioritiesVM MainElementPriorities { get; } = new MainElementPrioritiesVM();
-        public DimensionPrioritiesVM DimesnionPrioritys { get; } = new DimensionPrioritiesVM();
+        public DimensionPrioritiesVM DimensionPriorities { get; } = new DimensionPrioritiesVM();
 
         public event PropertyChangedEventHandler PropertyChanged;
 
