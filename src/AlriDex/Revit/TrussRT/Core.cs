@@ -28,8 +28,7 @@ public partial class Core {
         // selection are ignored, so selection order decides which grid is rebuilt.
         foreach (Element elem in steelElements) {
 
-            if (elem is FamilyInstance) {
-                FamilyInstance tempGrid = (FamilyInstance)elem;
+            if (elem is FamilyInstance tempGrid) {
                 // Matched by the left part of the family name, so renamed or suffixed family
                 // variants still count as grids.
                 if (tempGrid.Symbol.Family.Name.CompareByLeft(FAMILY_GRID_LEFTPART))

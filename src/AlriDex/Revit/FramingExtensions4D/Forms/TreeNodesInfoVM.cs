@@ -1252,10 +1252,10 @@ namespace AlriDex.Revit.FramingExtensions4D.Forms
                                         // Double-tab opening rules hold nested rule collections
                                         // inside their parameter values. Those nested rules are
                                         // renamed with the same rules as the top level.
-                                        if (rule is DoubleTabOpeningRuleParameterProviderBase)
+                                        if (rule is DoubleTabOpeningRuleParameterProviderBase doubleTabRule)
                                             try
                                             {
-                                                foreach (var subRule in ((DoubleTabOpeningRuleParameterProviderBase)rule).RuleParameters)
+                                                foreach (var subRule in doubleTabRule.RuleParameters)
                                                 {
                                                     if (subRule.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> subRules)
                                                     {

@@ -58,7 +58,6 @@ namespace AlriDex.Wpf.Controls.Converters
             try
             {
                 var result = _default;
-                result = _default;
                 if (value is Window window)
                 {
                     window.Icon = result;
